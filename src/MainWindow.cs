@@ -1,0 +1,75 @@
+using System.Windows.Forms;
+
+namespace MSGYahooWizard
+{
+    public partial class MainWindow : System.Windows.Forms.Form
+    {
+        /// <summary>
+        /// Because every parameter is ref, any value a branch does not assign keeps whatever the
+        /// caller passed in. Only option 0 writes value5, and a selection outside 0 to 4 writes
+        /// nothing at all, so callers should set defaults before calling.
+        /// </summary>
+        private void GetOptionStrings(ref string value1, ref string value2, ref string value3, ref string value4, ref string value5)
+        {
+            bool isOther;
+            // The selected option is checked one index at a time, and each nested else moves on to
+            // the next index.
+            isOther = !(c3201e12033398111d4f6372c92d1afbe == 0);
+            if (!isOther)
+            {
+               // Option 0 is the only choice that fills all five values.
+               value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25675);
+               value2 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25710);
+               value3 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25731);
+               value4 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25754);
+               value5 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25773);
+            }
+            else
+            {
+               isOther = !(c3201e12033398111d4f6372c92d1afbe == 1);
+               if (!isOther)
+               {
+                  // Options 1 to 4 fill only four values, so value5 stays as passed in.
+                  value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25804);
+                  value2 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25841);
+                  value3 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25878);
+                  value4 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25905);
+               }
+               else
+               {
+                  isOther = !(c3201e12033398111d4f6372c92d1afbe == 2);
+                  if (!isOther)
+                  {
+                     value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25926);
+                     value2 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25961);
+                     value3 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25984);
+                     value4 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26007);
+                  }
+                  else
+                  {
+                     isOther = !(c3201e12033398111d4f6372c92d1afbe == 3);
+                     if (!isOther)
+                     {
+                        value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26024);
+                        value2 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26065);
+                        value3 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26102);
+                        value4 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26137);
+                     }
+                     else
+                     {
+                        isOther = !(c3201e12033398111d4f6372c92d1afbe == 4);
+                        // A negative index or one above 4 falls through here with no assignment.
+                        if (!isOther)
+                        {
+                           value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26154);
+                           value2 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26177);
+                           value3 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26190);
+                           value4 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26203);
+                        }
+                     }
+                  }
+               }
+            }
+        }
+    }
+}
