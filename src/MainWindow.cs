@@ -4,6 +4,8 @@ namespace MSGYahooWizard
 {
     public partial class MainWindow : System.Windows.Forms.Form
     {
+        private int c3201e12033398111d4f6372c92d1afbe;
+
         /// <summary>
         /// Because every parameter is ref, any value a branch does not assign keeps whatever the
         /// caller passed in. Only option 0 writes value5, and a selection outside 0 to 4 writes
