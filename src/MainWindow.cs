@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace MSGYahooWizard
@@ -5,6 +7,51 @@ namespace MSGYahooWizard
     public partial class MainWindow : System.Windows.Forms.Form
     {
         private int c3201e12033398111d4f6372c92d1afbe;
+
+        public MainWindow()
+        {
+            InitializeComponent();
+            nudOption_ValueChanged(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Takes the chosen option and shows its five values, each empty unless the option fills it.
+        /// </summary>
+        private void nudOption_ValueChanged(object sender, EventArgs e)
+        {
+            c3201e12033398111d4f6372c92d1afbe = (int)nudOption.Value;
+            string value1 = "", value2 = "", value3 = "", value4 = "", value5 = "";
+            GetOptionStrings(ref value1, ref value2, ref value3, ref value4, ref value5);
+            tbxOptionValues.Text = string.Join(Environment.NewLine, new string[] { value1, value2, value3, value4, value5 });
+        }
+
+        /// <summary>
+        /// Opens SearchMails for the chosen option; what it returns is shown when it closes.
+        /// </summary>
+        private void btnSearchMails_Click(object sender, EventArgs e)
+        {
+            SearchMails searchMails = new SearchMails(null, c3201e12033398111d4f6372c92d1afbe);
+            searchMails.strMessageBoxCaption = this.Text;
+            searchMails.FormClosed += new FormClosedEventHandler(this.SearchMails_FormClosed);
+            searchMails.Show(this);
+        }
+
+        /// <summary>
+        /// Shows the name and login of each row selected in the closed SearchMails.
+        /// </summary>
+        private void SearchMails_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            SearchMails searchMails = (SearchMails)sender;
+            List<string> selected = new List<string>();
+            if (searchMails.iButtonPressed == 2)
+            {
+                for (int i = 0; i < searchMails.strUserName.Count; i++)
+                {
+                    selected.Add(searchMails.strUserName[i] + ", " + searchMails.strAccountsSelected[i]);
+                }
+            }
+            tbxSelected.Lines = selected.ToArray();
+        }
 
         /// <summary>
         /// Because every parameter is ref, any value a branch does not assign keeps whatever the
