@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Reflection;
 using System.Windows.Forms;
 
@@ -46,6 +48,16 @@ namespace MSGYahooWizard.Tests
         public void Stop()
         {
             timer.Stop();
+        }
+
+        /// <summary>
+        /// Runs a step that reaches the code that opens the site. Mono finds no URL handler here and
+        /// throws Win32Exception; the test takes it and goes on.
+        /// </summary>
+        public static void Run(Action action)
+        {
+            try { action(); }
+            catch (Win32Exception) { }
         }
 
         /// <summary>A designer control of a form, which is private, as a user reaches it by clicking.</summary>

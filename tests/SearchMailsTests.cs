@@ -1,5 +1,4 @@
 using System;
-using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -32,25 +31,18 @@ namespace MSGYahooWizard.Tests
         }
 
         /// <summary>
-        /// Opens the dialog as its caller does. Where the code opens the site, Mono finds no URL
-        /// handler here and throws Win32Exception; the test takes it and goes on.
+        /// Opens the dialog as its caller does.
         /// </summary>
         private void Open(Contact[] contacts, int index)
         {
             form = new SearchMails(contacts, index);
             form.strMessageBoxCaption = "Migration";
-            Run(form.Show);
-        }
-
-        private static void Run(Action action)
-        {
-            try { action(); }
-            catch (Win32Exception) { }
+            Boxes.Run(form.Show);
         }
 
         private void Click(string button)
         {
-            Run(Boxes.Get<Button>(form, button).PerformClick);
+            Boxes.Run(Boxes.Get<Button>(form, button).PerformClick);
         }
 
         private ListView Rows
