@@ -8,8 +8,8 @@ namespace MSGYahooWizard.Tests
 {
     /// <summary>
     /// Answers the modal boxes (message boxes, the open-file dialog) that a click opens, as a user
-    /// would: a timer started before the click finds each box, types the file name into its first
-    /// combo box when there is one, and presses the first of the given buttons that the box holds.
+    /// would: a timer started before the click finds each box, types the file name into its file-name
+    /// box when there is one, and presses the first of the given buttons that the box holds.
     /// </summary>
     public class Boxes
     {
