@@ -18,7 +18,7 @@ namespace MSGYahooWizard
         }
 
         /// <summary>
-        /// Shows an exception that a window's event left unhandled, with Continue and Quit, as Windows
+        /// Shows an exception that a window's event left unhandled, with Ignore and Abort, as Windows
         /// does; Mono would print it and end the program instead.
         /// </summary>
         private static void ShowException(object sender, ThreadExceptionEventArgs e)
