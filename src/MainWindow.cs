@@ -6,7 +6,7 @@ namespace MSGYahooWizard
 {
     public partial class MainWindow : System.Windows.Forms.Form
     {
-        private int c3201e12033398111d4f6372c92d1afbe;
+        private int iSelectedOption;
 
         public MainWindow()
         {
@@ -19,7 +19,7 @@ namespace MSGYahooWizard
         /// </summary>
         private void nudOption_ValueChanged(object sender, EventArgs e)
         {
-            c3201e12033398111d4f6372c92d1afbe = (int)nudOption.Value;
+            iSelectedOption = (int)nudOption.Value;
             string value1 = "", value2 = "", value3 = "", value4 = "", value5 = "";
             GetOptionStrings(ref value1, ref value2, ref value3, ref value4, ref value5);
             tbxOptionValues.Text = string.Join(Environment.NewLine, new string[] { value1, value2, value3, value4, value5 });
@@ -30,7 +30,7 @@ namespace MSGYahooWizard
         /// </summary>
         private void btnSearchMails_Click(object sender, EventArgs e)
         {
-            SearchMails searchMails = new SearchMails(null, c3201e12033398111d4f6372c92d1afbe);
+            SearchMails searchMails = new SearchMails(null, iSelectedOption);
             searchMails.strMessageBoxCaption = this.Text;
             searchMails.FormClosed += new FormClosedEventHandler(this.SearchMails_FormClosed);
             searchMails.Show(this);
@@ -63,7 +63,7 @@ namespace MSGYahooWizard
             bool isOther;
             // The selected option is checked one index at a time, and each nested else moves on to
             // the next index.
-            isOther = !(c3201e12033398111d4f6372c92d1afbe == 0);
+            isOther = !(iSelectedOption == 0);
             if (!isOther)
             {
                // Option 0 is the only choice that fills all five values.
@@ -75,7 +75,7 @@ namespace MSGYahooWizard
             }
             else
             {
-               isOther = !(c3201e12033398111d4f6372c92d1afbe == 1);
+               isOther = !(iSelectedOption == 1);
                if (!isOther)
                {
                   // Options 1 to 4 fill only four values, so value5 stays as passed in.
@@ -86,7 +86,7 @@ namespace MSGYahooWizard
                }
                else
                {
-                  isOther = !(c3201e12033398111d4f6372c92d1afbe == 2);
+                  isOther = !(iSelectedOption == 2);
                   if (!isOther)
                   {
                      value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25926);
@@ -96,7 +96,7 @@ namespace MSGYahooWizard
                   }
                   else
                   {
-                     isOther = !(c3201e12033398111d4f6372c92d1afbe == 3);
+                     isOther = !(iSelectedOption == 3);
                      if (!isOther)
                      {
                         value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26024);
@@ -106,7 +106,7 @@ namespace MSGYahooWizard
                      }
                      else
                      {
-                        isOther = !(c3201e12033398111d4f6372c92d1afbe == 4);
+                        isOther = !(iSelectedOption == 4);
                         // A negative index or one above 4 falls through here with no assignment.
                         if (!isOther)
                         {
