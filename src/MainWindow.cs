@@ -60,11 +60,9 @@ namespace MSGYahooWizard
         /// </summary>
         private void GetOptionStrings(ref string value1, ref string value2, ref string value3, ref string value4, ref string value5)
         {
-            bool isOther;
             // The selected option is checked one index at a time, and each nested else moves on to
             // the next index.
-            isOther = !(iSelectedOption == 0);
-            if (!isOther)
+            if (iSelectedOption == 0)
             {
                // Option 0 is the only choice that fills all five values.
                value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25675);
@@ -75,8 +73,7 @@ namespace MSGYahooWizard
             }
             else
             {
-               isOther = !(iSelectedOption == 1);
-               if (!isOther)
+               if (iSelectedOption == 1)
                {
                   // Options 1 to 4 fill only four values, so value5 stays as passed in.
                   value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25804);
@@ -86,8 +83,7 @@ namespace MSGYahooWizard
                }
                else
                {
-                  isOther = !(iSelectedOption == 2);
-                  if (!isOther)
+                  if (iSelectedOption == 2)
                   {
                      value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25926);
                      value2 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(25961);
@@ -96,8 +92,7 @@ namespace MSGYahooWizard
                   }
                   else
                   {
-                     isOther = !(iSelectedOption == 3);
-                     if (!isOther)
+                     if (iSelectedOption == 3)
                      {
                         value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26024);
                         value2 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26065);
@@ -106,9 +101,8 @@ namespace MSGYahooWizard
                      }
                      else
                      {
-                        isOther = !(iSelectedOption == 4);
                         // A negative index or one above 4 falls through here with no assignment.
-                        if (!isOther)
+                        if (iSelectedOption == 4)
                         {
                            value1 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26154);
                            value2 = A.ccb7d8f75430a053dd8f828b0bfd6e855.c253a191111201940f0ca91e0b6fe1a7e(26177);
