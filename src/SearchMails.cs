@@ -83,8 +83,7 @@ namespace MSGYahooWizard
                         // the rest are still listed.
                         try
                         {
-                            string strUname = MailboxesAdmin[i].EmailAddresses[0].Address;
-                            string strUnameactual = strUname;
+                            string strUnameactual = MailboxesAdmin[i].EmailAddresses[0].Address;
                             ListViewItem item1 = new ListViewItem();
                             string[] strResult = strUnameactual.Split(',');
                             this.strUnameactuals.Add(strResult[0]);
@@ -479,7 +478,7 @@ namespace MSGYahooWizard
                     }
                     catch (System.Exception ex)
                     {
-                        DialogResult result = System.Windows.Forms.MessageBox.Show(ex.Message, strMessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        System.Windows.Forms.MessageBox.Show(ex.Message, strMessageBoxCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     }
                 }
             }
@@ -492,11 +491,11 @@ namespace MSGYahooWizard
             {
                 if (iListViewSelectedIndex == 25 || iListViewSelectedIndex == 26)
                 {
-                    DialogResult result = System.Windows.Forms.MessageBox.Show("INSTRUCTIONS FOR MIGRATION" + "\r\n\r\nSTEP 1 : Export Your Current Admin Console Mailbox List in CSV format and Populate it in Excel in the following order: Column 1 - Display Name, Column 2 - Login id." + "\r\n\r\nSTEP 2 : Save it in .CSV file(Format : 'DisplayName,LoginId' where LoginId is going to be the Mailbox Mapping in the new Marketplace - Eg : abc@sampledomain.example)" + "\r\n\r\nSTEP 3 : Click Select Button to choose your CSV file (This will list all your exported mailboxes)" + "\r\n\r\nSTEP 4 : To migrate selected mailboxes only, click on 'Select or Unselect All' and then select only the Mailboxes to be migrated." + "\r\n\r\nSTEP 5 : Click on Select Button.", "Email Migration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show("INSTRUCTIONS FOR MIGRATION" + "\r\n\r\nSTEP 1 : Export Your Current Admin Console Mailbox List in CSV format and Populate it in Excel in the following order: Column 1 - Display Name, Column 2 - Login id." + "\r\n\r\nSTEP 2 : Save it in .CSV file(Format : 'DisplayName,LoginId' where LoginId is going to be the Mailbox Mapping in the new Marketplace - Eg : abc@sampledomain.example)" + "\r\n\r\nSTEP 3 : Click Select Button to choose your CSV file (This will list all your exported mailboxes)" + "\r\n\r\nSTEP 4 : To migrate selected mailboxes only, click on 'Select or Unselect All' and then select only the Mailboxes to be migrated." + "\r\n\r\nSTEP 5 : Click on Select Button.", "Email Migration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 else
                 {
-                    DialogResult result = System.Windows.Forms.MessageBox.Show("INSTRUCTIONS FOR MIGRATION" + "\r\n\r\nSTEP 1 : Export Your Current Admin Console Folder</Email in CSV format and Populate it in Excel in the following order: Column 1 - <Folder Id, Column 2 - Folder Id." + "\r\n\r\nSTEP 2 : Save it in .CSV file(Format : '<Email,Folderid>')" + "\r\n\r\nSTEP 3 : Click Select Button to choose your CSV file (This will list all your exported mailboxes/folders)" + "\r\n\r\nSTEP 4 : Select only the Mailbox(es) for which folders to be migrated" + "\r\n\r\nSTEP 5 : Click on Select Button.", "Email Migration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    System.Windows.Forms.MessageBox.Show("INSTRUCTIONS FOR MIGRATION" + "\r\n\r\nSTEP 1 : Export Your Current Admin Console Folder</Email in CSV format and Populate it in Excel in the following order: Column 1 - <Folder Id, Column 2 - Folder Id." + "\r\n\r\nSTEP 2 : Save it in .CSV file(Format : '<Email,Folderid>')" + "\r\n\r\nSTEP 3 : Click Select Button to choose your CSV file (This will list all your exported mailboxes/folders)" + "\r\n\r\nSTEP 4 : Select only the Mailbox(es) for which folders to be migrated" + "\r\n\r\nSTEP 5 : Click on Select Button.", "Email Migration", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
                 Process.Start(new ProcessStartInfo("https://www.mailenable.com/"));                
             }
@@ -553,7 +552,7 @@ namespace MSGYahooWizard
                 else
                     Message = "Please select atleast one of the folders to Migrate";
                 MessageBoxButtons buttons = MessageBoxButtons.OK;
-                DialogResult result = System.Windows.Forms.MessageBox.Show(Message, strMessageBoxCaption, buttons, MessageBoxIcon.Exclamation);
+                System.Windows.Forms.MessageBox.Show(Message, strMessageBoxCaption, buttons, MessageBoxIcon.Exclamation);
             }
         }            
 
@@ -580,7 +579,7 @@ namespace MSGYahooWizard
 
         private void gotoSite(object sender, EventArgs e)
         {
-            Process p = Process.Start(new ProcessStartInfo("https://www.mailenable.com/"));
+            Process.Start(new ProcessStartInfo("https://www.mailenable.com/"));
         }
 
         private void Form_Load(object sender, EventArgs e)
