@@ -28,8 +28,8 @@ namespace MSGYahooWizard
         private System.Windows.Forms.Label label1;
         private System.Windows.Forms.TextBox tbxSourceFolderPath;
         private System.Windows.Forms.Button btnFolderNameList;
-        private System.Windows.Forms.ColumnHeader ID;
-        private System.Windows.Forms.ColumnHeader Status;
+        private System.Windows.Forms.ColumnHeader colDisplayName;
+        private System.Windows.Forms.ColumnHeader colLoginId;
         private Button btnCancel;
         private Button btnSelectSourceFolder;
         private CheckBox ckbSelectAll;
@@ -196,8 +196,8 @@ namespace MSGYahooWizard
             this.imlIcons = new System.Windows.Forms.ImageList(this.components);
             this.sfdOutputRootFolder = new System.Windows.Forms.SaveFileDialog();
             this.lvwMailboxesItems = new System.Windows.Forms.ListView();
-            this.ID = new System.Windows.Forms.ColumnHeader();
-            this.Status = new System.Windows.Forms.ColumnHeader();
+            this.colDisplayName = new System.Windows.Forms.ColumnHeader();
+            this.colLoginId = new System.Windows.Forms.ColumnHeader();
             this.label1 = new System.Windows.Forms.Label();
             this.tbxSourceFolderPath = new System.Windows.Forms.TextBox();
             this.btnFolderNameList = new System.Windows.Forms.Button();
@@ -235,8 +235,8 @@ namespace MSGYahooWizard
             this.lvwMailboxesItems.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lvwMailboxesItems.CheckBoxes = true;
             this.lvwMailboxesItems.Columns.AddRange(new System.Windows.Forms.ColumnHeader[] {
-            this.ID,
-            this.Status});
+            this.colDisplayName,
+            this.colLoginId});
             this.lvwMailboxesItems.ContextMenuStrip = this.cmsChangeFolderName;
             this.lvwMailboxesItems.Font = new System.Drawing.Font("Microsoft Sans Serif", 10.2F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.lvwMailboxesItems.FullRowSelect = true;
@@ -254,15 +254,15 @@ namespace MSGYahooWizard
             this.lvwMailboxesItems.View = System.Windows.Forms.View.Details;
             this.lvwMailboxesItems.ItemActivate += new System.EventHandler(this.ItemActivateMethod);
             // 
-            // ID
+            // colDisplayName
             // 
-            this.ID.Text = "DisplayName";
-            this.ID.Width = 360;
+            this.colDisplayName.Text = "DisplayName";
+            this.colDisplayName.Width = 360;
             // 
-            // Status
+            // colLoginId
             // 
-            this.Status.Text = "Login Id";
-            this.Status.Width = 460;
+            this.colLoginId.Text = "Login Id";
+            this.colLoginId.Width = 460;
             // 
             // label1
             // 
